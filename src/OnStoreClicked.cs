@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class OnStoreClicked : MonoBehaviour {
+
+	void OnClick() {
+	        Application.LoadLevel("Store");
+	}
+}
