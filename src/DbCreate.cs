@@ -28,10 +28,15 @@ public class DbCreate : MonoBehaviour {
 
         DbAccess dbaccess = new DbAccess("URI=file:" + FilePath);                      
         dbaccess.CloseSqlConnection();
+        Releas();
 	}
 	
 	void Releas () {
 		
 		Invoke("onRelease",3f);
+	}
+
+	void onRelease () {
+		Application.LoadLevel("StateChoose");
 	}
 }

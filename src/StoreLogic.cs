@@ -3,6 +3,10 @@ using System;
 
 public class StoreLogic : MonoBehaviour {
 
+	void Start() {
+		StoreDispatcher.Instance().OnBuyCoinClicked = BuyGoldCoin;
+	}
+
 	public static void ShowToast(string tips)
 	{
 		
