@@ -218,7 +218,7 @@ public static class Scenes
 		manage.gPests = new GameObject[3];
 		for (int i = 0; i < 3; i++)
 		{
-			ZkPestsController pest = Add<ZkPestsController>(New("Pest" + (i + 1)));
+			ZkPestsController pest = Add<ZkPestsController>(Sprite("Pest" + (i + 1), "pest" + (i + 1)).gameObject);
 			pest.gPetstKind = (ZkPestsController.E_Petsts)i;
 			pest.fly = Clip("fly");
 			pest.roach = Clip("roach");
