@@ -125,10 +125,9 @@ public class PausePage : MonoBehaviour
             gCoinUnenoughDialog = Resources.Load("Prefab/Dialog/UnEnoughCoinDialog") as GameObject;
             Debug.Log("playAgain FAILED");
             gCoinUnenoughDialogClone = Instantiate(gCoinUnenoughDialog) as GameObject;
-            // Both invokes belong to this panel, which is destroyed in the same frame, so they may
-            // never run.
-            Invoke("PauseButtonEnable", 0.2f);
-            Invoke("Pause", 0.01f);
+            // Called now: this panel is destroyed in the same frame, so invokes would never run.
+            PauseButtonEnable();
+            Pause();
             Destroy(this.gameObject);
         }
 		}

@@ -11,6 +11,14 @@ public class RestartInGame : MonoBehaviour {
 	public GameObject gPausePage;
 	public UIButton gPauseButton;
 
+	void Start() {
+		// Back in a game from the Store that the not-enough-coins dialog opened: time runs again.
+		if(isStore) {
+			isStore = false;
+			Time.timeScale = 1;
+		}
+	}
+
 	void GamePause() {
 		Time.timeScale = 0;
 		gPauseButton.enabled = false;
