@@ -63,7 +63,7 @@ public static class Host
 			tk2dUIProgressBar bar = go.GetComponent<tk2dUIProgressBar>();
 			if (label != null) s.AppendLine("  " + go.name + ": \"" + label.text + "\"");
 			if (mesh != null) s.AppendLine("  " + go.name + ": \"" + mesh.text + "\"");
-			if (sprite != null) s.AppendLine("  " + go.name + ": sprite " + sprite.spriteName);
+			if (sprite != null) s.AppendLine("  " + go.name + ": sprite " + sprite.spriteName + " at " + go.transform.position);
 			if (tk != null) s.AppendLine("  " + go.name + ": sprite " + tk.spriteName);
 			if (slider != null) s.AppendLine("  " + go.name + ": slider " + slider.value.ToString("0.00"));
 			if (bar != null) s.AppendLine("  " + go.name + ": bar " + bar.Value.ToString("0.000"));

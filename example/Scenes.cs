@@ -251,7 +251,7 @@ public static class Scenes
 		logic.gFish = Engine.Prefab(fish);
 
 		GameObject backgrounds = New("Backgrounds");
-		GameObject rock = New("Rock");
+		GameObject rock = Sprite("Rock", "rock").gameObject;
 		Add<StoneTop>(rock);
 		Box(rock, 9.94f, 1);
 		RockScroll rocks = Add<RockScroll>(New("Rocks", 0, 0, backgrounds));
@@ -259,8 +259,13 @@ public static class Scenes
 		rocks.gRock = Engine.Prefab(rock);
 		GameObject stone = New("Stone");
 		Add<RockBottom>(stone).StantardSpeed = 2;
-		Box(Add<StoneTop>(New("StoneTop", 0, 3.2f, stone)).gameObject, 1, 4);
-		Box(Add<StoneTop>(New("StoneBottom", 0, -3.2f, stone)).gameObject, 1, 4);
+		// The gap is 2.4 high between the two stones.
+		for (int i = 0; i < 2; i++)
+		{
+			StoneTop part = Add<StoneTop>(Sprite(i == 0 ? "StoneTop" : "StoneBottom", i == 0 ? "stone_top" : "stone_bottom", stone).gameObject);
+			part.transform.localPosition = new Vector3(0, i == 0 ? 3.2f : -3.2f, 0);
+			Box(part.gameObject, 1, 4);
+		}
 		ScoreTrigger gap = Add<ScoreTrigger>(New("Gap", 0, 0, stone));
 		gap.pass = Clip("pass");
 		Box(gap.gameObject, 0.2f, 2.4f);
