@@ -48,6 +48,12 @@ public static class Host
 		else go.SendMessage(message, value ?? go);
 	}
 
+	static string Where(GameObject go)
+	{
+		Vector3 p = go.transform.position;
+		return p.x == 0 && p.y == 0 ? string.Empty : " at " + p;
+	}
+
 	// Each active object that shows something, in scene order.
 	public static string Show()
 	{
@@ -63,7 +69,7 @@ public static class Host
 			tk2dUIProgressBar bar = go.GetComponent<tk2dUIProgressBar>();
 			if (label != null) s.AppendLine("  " + go.name + ": \"" + label.text + "\"");
 			if (mesh != null) s.AppendLine("  " + go.name + ": \"" + mesh.text + "\"");
-			if (sprite != null) s.AppendLine("  " + go.name + ": sprite " + sprite.spriteName + " at " + go.transform.position);
+			if (sprite != null) s.AppendLine("  " + go.name + ": sprite " + sprite.spriteName + Where(go));
 			if (tk != null) s.AppendLine("  " + go.name + ": sprite " + tk.spriteName);
 			if (slider != null) s.AppendLine("  " + go.name + ": slider " + slider.value.ToString("0.00"));
 			if (bar != null) s.AppendLine("  " + go.name + ": bar " + bar.Value.ToString("0.000"));
