@@ -67,14 +67,13 @@ namespace UnityEngine
 	public class WWW
 	{
 		public byte[] bytes = new byte[0];
-		public string error;
 		public bool isDone = true;
 
 		public WWW(string url)
 		{
 			string path = url.StartsWith("jar:file://") ? url.Substring(11).Replace("!/", "/") : url.StartsWith("file://") ? url.Substring(7) : url;
 			try { bytes = File.ReadAllBytes(path); }
-			catch (IOException e) { error = e.Message; }
+			catch (IOException e) { Debug.Log("WWW: " + e.Message); }
 		}
 	}
 
@@ -138,7 +137,6 @@ namespace UnityEngine
 		public Vector3(float x, float y) : this(x, y, 0f) { }
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
