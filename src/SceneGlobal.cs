@@ -26,7 +26,7 @@ public class SceneGlobal {
 			se = (SceneEntity)sceneList[index];
 		}
 		se.Name = DbData.GetDbSceneName(index+1);
-		se.GoalScore = DbData.GetDbOwnScore(index+1);
+		se.GoalScore = se.EvaluateValues(1);
 		se.Type = DbData.GetDbType(index+1);
 		se.HighGrade = DbData.GetDbHighGrade(index+1);
 		se.OwnScore = DbData.GetDbOwnScore(index+1);

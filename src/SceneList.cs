@@ -11,7 +11,7 @@ public class SceneList : SceneEntity {
 		// Index is set first because every DbData lookup below and each Evaluate switch key on it.
 		Index = index;
 		Name = DbData.GetDbSceneName(Index);
-		GoalScore = DbData.GetDbOwnScore(Index);	
+		GoalScore = EvaluateValues(1);	
 		Type = DbData.GetDbType(Index);	
 		HighGrade = DbData.GetDbHighGrade(Index);	
 		OwnScore = DbData.GetDbOwnScore(Index);	

@@ -134,8 +134,11 @@ public class ZkAticle3GameLogic : MonoBehaviour
             gKillPageClone = Instantiate(gKillButton) as GameObject;
         }
         
-        // A restart clears the total and round count so the old run's times do not carry over.
+        // A restart clears the total, the round count, the lose flag and the old run's pending
+        // grading and FailTips load, so the old run does not carry over.
         gUseTotalTime = 0;
+        isGameLose = false;
+        CancelInvoke();
 
         gProgress = 0;
         gReadyGoClone = Instantiate(gReadyGo) as GameObject;

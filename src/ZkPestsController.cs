@@ -113,9 +113,8 @@ public class ZkPestsController : MonoBehaviour {
 	public  void ZkPestsMove1()		
 	{		
 	
-		// Integer division gives a speed of 0, 1 or 2, because Range(50,300) returns an int from
-		// 50 to 299 before dividing by 100.
-		this.speed = UnityEngine.Random.Range(50,300)/100;		
+		// A speed of 0.5 to 2.99: Range(50,300) returns an int from 50 to 299, divided by 100.
+		this.speed = UnityEngine.Random.Range(50,300)/100f;		
 		
 		
 		// Crawlers always move along their own -right axis; the clamp keeps them on the wall
@@ -159,7 +158,7 @@ public class ZkPestsController : MonoBehaviour {
 	public void ZkPestsMove2()		
 	{		
 		
-		this.speed = UnityEngine.Random.Range(50,300)/100;		
+		this.speed = UnityEngine.Random.Range(50,300)/100f;		
 		
 	
 	

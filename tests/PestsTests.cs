@@ -65,7 +65,24 @@ public class PestsOutTests
 		Assert.Equal("FailTips", Application.loadedLevelName);
 		Assert.Equal("sprite_lose_scene3", Play.Sprite("LosePicture"));
 		Assert.Equal("0", Play.Text("GetScore"));
+		Assert.Equal("3000", Play.Text("GoalScore"));
 		Assert.Contains("score_failed", AudioManager.Instance.GetComponent<AudioSource>().played);
+	}
+
+	// A restart through the hub, as the fail page's resume asks, plays a new run.
+	[Fact]
+	public void ARestartAfterAnOutPlaysANewRun()
+	{
+		PestsTests.Enter();
+		PestsTests.ClearRound();
+		Play.Do("click KillButton1\nwait 0.1");
+		ZkDc.Instance().Aticle3StartGameHandler();
+		Play.Do("wait 2.6");
+		Assert.Equal("Xddg", Application.loadedLevelName);
+		Assert.Null(Play.Find("Evaluate"));
+		PestsTests.ClearRound();
+		Play.Do("wait 0.6");
+		Assert.NotNull(Play.Find("Evaluate"));
 	}
 
 	[Fact]

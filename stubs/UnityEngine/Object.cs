@@ -154,10 +154,10 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time) { Engine.Schedule(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
 
-		public void CancelInvoke(string methodName)
+		public void CancelInvoke(string methodName = null)
 		{
 			foreach (Engine.Invocation i in Engine.gInvokes)
-				if (i.gTarget == this && i.gMethod == methodName) i.gDead = true;
+				if (i.gTarget == this && (methodName == null || i.gMethod == methodName)) i.gDead = true;
 		}
 
 		public Coroutine StartCoroutine(IEnumerator routine)

@@ -128,7 +128,8 @@ namespace ZkScript.Article3
 				if(gPestsCount >0)
 				{
 					
-					tk2dSpriteAnimator gpSpriteAnimator =  gPetstsList[0].GetComponentInChildren<tk2dSpriteAnimator>();
+					// The oldest living pest: the ones killed before it wait for their delayed destroy.
+					tk2dSpriteAnimator gpSpriteAnimator =  gPetstsList[gPetstsList.Count - gPestsCount].GetComponentInChildren<tk2dSpriteAnimator>();
 					
 					if(gpSpriteAnimator != null)
 					{
@@ -138,7 +139,7 @@ namespace ZkScript.Article3
 						// "move" and have a matching "dead" clip.
 						string gpSubDeadAnimator = gpDeadAnimator.Replace("move","dead");
 						
-						gPetstsList[0].GetComponentInChildren<tk2dSpriteAnimator>().Play(gpSubDeadAnimator);
+						gPetstsList[gPetstsList.Count - gPestsCount].GetComponentInChildren<tk2dSpriteAnimator>().Play(gpSubDeadAnimator);
 					}
 					
 	
