@@ -1,5 +1,5 @@
 // The host's part of the game: it builds the scenes (Scenes.cs) and delivers what the touch
-// screen and NGUI would, read as commands from standard input, one a line (shared/JOBS.md).
+// screen and NGUI would, read as commands from standard input, one a line (README.md).
 using System;
 using System.Text;
 using UnityEngine;

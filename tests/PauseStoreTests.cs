@@ -1,4 +1,4 @@
-// Jobs 7 and 15 to 17: pause, the paid replay, the not-enough-coins dialog, the Store and sounds.
+// Pause, the paid replay, the not-enough-coins dialog, the Store and sounds.
 using UnityEngine;
 using Xunit;
 

@@ -1,5 +1,4 @@
-// Job 8 and the results (jobs 12 to 14): the pests stage, stage 3, from the main page to the Grade
-// or the FailTips scene.
+// The pests stage, stage 3, from the main page to the Grade or the FailTips scene.
 using System.Linq;
 using UnityEngine;
 using Xunit;

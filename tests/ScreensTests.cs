@@ -1,5 +1,4 @@
-// Jobs 4 to 6 and 12 to 13: the main page, the play screen, navigation, the result rules and the
-// Grade scene.
+// The main page, the play screen, navigation, the result rules and the Grade scene.
 using UnityEngine;
 using Xunit;
 

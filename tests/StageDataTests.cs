@@ -1,4 +1,4 @@
-// Jobs 1 to 3: the device database, the stages read from it, and their scoring.
+// The device database, the stages read from it, and their scoring.
 using System.Collections;
 using UnityEngine;
 using Xunit;

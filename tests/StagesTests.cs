@@ -1,4 +1,4 @@
-// Jobs 9 to 11: the fish (stage 9), Scene5 (stage 5) and Scene6 (stage 6), each through its scene.
+// The fish (stage 9), Scene5 (stage 5) and Scene6 (stage 6), each through its scene.
 using System.Linq;
 using UnityEngine;
 using Xunit;
