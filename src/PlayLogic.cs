@@ -58,7 +58,7 @@ public class PlayLogic : MonoBehaviour {
 		// directly, while the tips are read with index - 1.
 		gSnap.GetComponent<UISprite>().spriteName = gSnapNames[gEntity.Index];
 		gTips.GetComponent<UISprite>().spriteName = gTipsNames[gEntity.Index - 1];
-		gUISlider.GetComponent<UISlider>().enabled = true;
+		gUISlider.enabled = true;
 		// A zero high score means no record, so the grade is 0 instead of being evaluated.
 		if(gEntity.HighScore == 0){
 			grade = 0;
@@ -67,8 +67,7 @@ public class PlayLogic : MonoBehaviour {
 		}
 		Debug.Log("gEntity.HighScore:"+gEntity.HighScore+"  grade:"+grade);
 		// Six grades fill the slider in sixths: grade 3 gives 0.5.
-		i = 0.16666667f*grade;
-		gUISlider.value = i;
+		gUISlider.value = 0.16666667f*grade;
 		
 		ShowScore(gEntity.Index-1);
 		
@@ -76,8 +75,6 @@ public class PlayLogic : MonoBehaviour {
 		PlayerPrefs.SetInt("returnState", gEntity.Index);
 		
 	}
-	
-	private float i;
 	
 	private int Index = 1;
 	

@@ -23,6 +23,6 @@ public class Scene2UIRoot : MonoBehaviour {
 	}
 	
 	private void SetScore(string score) {
-		gUILabel.text = score.ToString();
+		gUILabel.text = score;
 	}
 }

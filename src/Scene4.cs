@@ -31,15 +31,14 @@ public class Scene4
 
 	public static int EvaluateGrade(int time)
 	{
-		int i = time;
 		// Higher scores give higher grades; for example 13 reaches gScores[3] = 12 and gives grade
 		// 3, and anything below 8 gives 0.
-		if(i >= gScores[6]) return 6;
-		else if(i >= gScores[5]) return 5;
-		else if(i >= gScores[4]) return 4;
-		else if(i >= gScores[3]) return 3;
-		else if(i >= gScores[2]) return 2;
-		else if(i >= gScores[1]) return 1;
+		if(time >= gScores[6]) return 6;
+		else if(time >= gScores[5]) return 5;
+		else if(time >= gScores[4]) return 4;
+		else if(time >= gScores[3]) return 3;
+		else if(time >= gScores[2]) return 2;
+		else if(time >= gScores[1]) return 1;
 		else return 0;
 	}
 }

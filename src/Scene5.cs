@@ -51,15 +51,14 @@ public class Scene5
 	/// <param name="score">Score.</param>
 	public static int EvaluateGrade(int score)
 	{
-		int i = score;
 		// For example 400 is not at most 300 but is at most 450, so it gives grade 4; anything
 		// above 900 gives 0.
-		if(i <= gScores[6]) return 6;
-		else if(i <= gScores[5]) return 5;
-		else if(i <= gScores[4]) return 4;
-		else if(i <= gScores[3]) return 3;
-		else if(i <= gScores[2]) return 2;
-		else if(i <= gScores[1]) return 1;
+		if(score <= gScores[6]) return 6;
+		else if(score <= gScores[5]) return 5;
+		else if(score <= gScores[4]) return 4;
+		else if(score <= gScores[3]) return 3;
+		else if(score <= gScores[2]) return 2;
+		else if(score <= gScores[1]) return 1;
 		else return 0;
 	}
 }

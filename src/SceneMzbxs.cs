@@ -23,18 +23,17 @@ public class SceneMzbxs {
 	/*评估该场景分数评级*/
 	public static int EvaluateGrade(int time) {
 		
-		int t = time;
-		 if(t >= gScores[6]) {
+		 if(time >= gScores[6]) {
 			return 6;
-		}else if(t >= gScores[5]) {
+		}else if(time >= gScores[5]) {
 			return 5;
-		}else if(t >= gScores[4]) {
+		}else if(time >= gScores[4]) {
 			return 4;
-		}else if(t >= gScores[3]) {
+		}else if(time >= gScores[3]) {
 			return 3;
-		}else if(t >= gScores[2]) {
+		}else if(time >= gScores[2]) {
 			return 2;
-		}else if(t >= gScores[1]) {
+		}else if(time >= gScores[1]) {
 			return 1;
 		}else {
 			return 0;
