@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Scene6CoinButton1Clicked : MonoBehaviour
 {
-    private Scene6Dispatcher gInstance;
+    private Scene6Dispatcher gScene6Dispatcher;
 
     /// <summary>
     /// The dispatcher is looked up on every click, so it need not exist when this object is
@@ -10,8 +10,8 @@ public class Scene6CoinButton1Clicked : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        gInstance = Scene6Dispatcher.Instance();
+        gScene6Dispatcher = Scene6Dispatcher.Instance();
 
-        gInstance.OnButtonClicked1();
+        gScene6Dispatcher.OnButtonClicked1();
     }
 }

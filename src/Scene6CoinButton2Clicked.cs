@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Scene6CoinButton2Clicked : MonoBehaviour
 {
-    private Scene6Dispatcher gInstance;
+    private Scene6Dispatcher gScene6Dispatcher;
 
 
     /// <summary>
@@ -11,8 +11,8 @@ public class Scene6CoinButton2Clicked : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        gInstance = Scene6Dispatcher.Instance();
+        gScene6Dispatcher = Scene6Dispatcher.Instance();
 
-        gInstance.OnButtonClicked2();
+        gScene6Dispatcher.OnButtonClicked2();
     }
 }

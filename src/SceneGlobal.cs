@@ -5,17 +5,17 @@ public class SceneGlobal {
 	
 	public static SceneEntity CurScene;
 	public static int sceneNum = 12;
-	private static ArrayList SceneList;
+	private static ArrayList gSceneList;
 	
 	
 	public static ArrayList GetAllScenes() {
-		if(SceneList == null) {
-			SceneList = new ArrayList();
+		if(gSceneList == null) {
+			gSceneList = new ArrayList();
 			for(int i = 1; i <= sceneNum; i ++) {
-				SceneList.Add(new SceneList(i));
+				gSceneList.Add(new SceneList(i));
 			}
 		}
-		return SceneList;
+		return gSceneList;
 	}
 	
 	/*关卡数据*/

@@ -14,19 +14,19 @@ public class StoneScroll : MonoBehaviour
 			
 			// A new obstacle appears every 3.5 seconds after a one second delay; IsDestroy is only
 			// checked once, in Awake.
-			InvokeRepeating("CreateObtracles",1f,3.5f);
+			InvokeRepeating("CreateObstacles",1f,3.5f);
 			
 		}else
 		{
 			
-			CancelInvoke("CreateObtracles");
+			CancelInvoke("CreateObstacles");
 		}
 	}
 
 	/// <summary>
 	/// 创建卡机环境方法
 	/// </summary>
-	private void CreateObtracles()
+	private void CreateObstacles()
 	{
 		// 在垂直方向上去一个随机数		
 		float random = Random.Range(-1.5f, 2.5f);

@@ -39,7 +39,7 @@ public class ZkGameGrade : MonoBehaviour {
 	private float gPerValue;
 	
 	private float gMaxGradeValue;
-	private float gCurCradeValue;
+	private float gCurGradeValue;
 	
 	private SceneEntity gScene;
 	
@@ -88,8 +88,8 @@ public class ZkGameGrade : MonoBehaviour {
 		
 		// Bands are tested from highest down. While the bar climbs, the letter sprite follows it;
 		// at the target, that band's animation replaces the sprite.
-		if(gCurCradeValue >= gPerValue * 6){
-			if(gCurCradeValue == gMaxGradeValue){
+		if(gCurGradeValue >= gPerValue * 6){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninS.SetActive(true);
 				gSyr.SetActive(true);
@@ -98,8 +98,8 @@ public class ZkGameGrade : MonoBehaviour {
 					gGradeShow.SetSprite("S");
 				}
 			}
-		}else if(gCurCradeValue >= gPerValue * 5){
-			if(gCurCradeValue == gMaxGradeValue){
+		}else if(gCurGradeValue >= gPerValue * 5){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninA.SetActive(true);
 			}else{
@@ -107,8 +107,8 @@ public class ZkGameGrade : MonoBehaviour {
 					gGradeShow.SetSprite("A");
 				}
 			}
-		}else if(gCurCradeValue >= gPerValue * 4){
-			if(gCurCradeValue == gMaxGradeValue){
+		}else if(gCurGradeValue >= gPerValue * 4){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninB.SetActive(true);
 			}else{
@@ -116,8 +116,8 @@ public class ZkGameGrade : MonoBehaviour {
 					gGradeShow.SetSprite("B");
 				}
 			}
-		}else if(gCurCradeValue >= gPerValue * 3){
-			if(gCurCradeValue == gMaxGradeValue){
+		}else if(gCurGradeValue >= gPerValue * 3){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninC.SetActive(true);
 			}else{
@@ -125,8 +125,8 @@ public class ZkGameGrade : MonoBehaviour {
 					gGradeShow.SetSprite("C");
 				}
 			}
-		}else if(gCurCradeValue >= gPerValue * 2){
-			if(gCurCradeValue == gMaxGradeValue){
+		}else if(gCurGradeValue >= gPerValue * 2){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninD.SetActive(true);
 			}else{
@@ -134,8 +134,8 @@ public class ZkGameGrade : MonoBehaviour {
 					gGradeShow.SetSprite("D");
 				}
 			}
-		}else if(gCurCradeValue >= gPerValue){
-			if(gCurCradeValue == gMaxGradeValue){
+		}else if(gCurGradeValue >= gPerValue){
+			if(gCurGradeValue == gMaxGradeValue){
 				gGradeShow.gameObject.SetActive(false);
 				gAninE.SetActive(true);
 			}else{
@@ -149,20 +149,20 @@ public class ZkGameGrade : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(gCurCradeValue < gMaxGradeValue){
+		if(gCurGradeValue < gMaxGradeValue){
 			// The bar rises a fixed 0.01 per frame, so speed follows frame rate, e.g. about 58
 			// frames to reach 0.5704.
-			gCurCradeValue += 0.01f;
-			if(gCurCradeValue > gMaxGradeValue){
+			gCurGradeValue += 0.01f;
+			if(gCurGradeValue > gMaxGradeValue){
 				// The value is clamped to exactly the target so the equality checks in
 				// ZkGameGradeShow can match.
-				gCurCradeValue = gMaxGradeValue;
+				gCurGradeValue = gMaxGradeValue;
 			}
-			if(gCurCradeValue == 1.0f){
+			if(gCurGradeValue == 1.0f){
 				gSyr.SetActive(true);
 			}
-			gProgress.Value = gCurCradeValue;
-			gScrollbar.Value = gCurCradeValue;
+			gProgress.Value = gCurGradeValue;
+			gScrollbar.Value = gCurGradeValue;
 			
 			ZkGameGradeShow();
 		}

@@ -59,7 +59,7 @@ public class ZkPestsController : MonoBehaviour {
 		if(gPetstKind==E_Petsts.Petsts1)
 		{
 			
-			ZkPestsRoate1();
+			ZkPestsRotate1();
 			
 			ZkPestsMove1();
 			if(PrefsUtils.IsPlayAudio())
@@ -84,7 +84,7 @@ public class ZkPestsController : MonoBehaviour {
 		else if(gPetstKind==E_Petsts.Petsts2||gPetstKind==E_Petsts.Petsts3)
 		{
 			
-			ZkPestsRoate2();
+			ZkPestsRotate2();
 			
 			ZkPestsMove2();
 			if(PrefsUtils.IsPlayAudio())
@@ -142,7 +142,7 @@ public class ZkPestsController : MonoBehaviour {
 		
 	}
 	
-	public  void ZkPestsRoate1()	
+	public  void ZkPestsRotate1()	
 	{	
 	
 		// Rotate adds to the current angle, so the heading turns by a random 0 to 359 degrees
@@ -162,31 +162,31 @@ public class ZkPestsController : MonoBehaviour {
 		
 	
 	
-		// The sign of scale.x sets the direction, so flipping the scale in ZkPestsRoate2 reverses
+		// The sign of scale.x sets the direction, so flipping the scale in ZkPestsRotate2 reverses
 		// a flier's horizontal movement.
-		Vector3 a = mTransform.localPosition + -mTransform.right * mTransform.localScale.x * this.speed * Time.deltaTime;
+		Vector3 pos = mTransform.localPosition + -mTransform.right * mTransform.localScale.x * this.speed * Time.deltaTime;
 		
-		if(a.x <= gLeft.x)		
+		if(pos.x <= gLeft.x)		
 		{			
-			a = new Vector3(gLeft.x, a.y ,a.z);		
+			pos = new Vector3(gLeft.x, pos.y ,pos.z);		
 		}		
-		if(a.x >= gRight.x)		
+		if(pos.x >= gRight.x)		
 		{			
-			a = new Vector3(gRight.x, a.y, a.z);		
+			pos = new Vector3(gRight.x, pos.y, pos.z);		
 		}		
-		if(a.y >= gTop.y)		
+		if(pos.y >= gTop.y)		
 		{			
-			a = new Vector3(a.x, gTop.y, a.z);		
+			pos = new Vector3(pos.x, gTop.y, pos.z);		
 		}		
-		if(a.y <= gBottom.y)		
+		if(pos.y <= gBottom.y)		
 		{			
-			a= new Vector3(a.x, gBottom.y, a.z);		
+			pos= new Vector3(pos.x, gBottom.y, pos.z);		
 		}		
-		mTransform.position = a;	
+		mTransform.position = pos;	
 		
 	}
 	
-	public void ZkPestsRoate2()			
+	public void ZkPestsRotate2()			
 	{	
 		
 		// The float Range is inclusive, so the tilt always lies between -30 and 18 degrees.

@@ -10,7 +10,7 @@ public class ZkReadyGo : MonoBehaviour {
 	
 	
 	
-	private void  ZkReadyGoChage()
+	private void  ZkReadyGoChange()
 	{
 		gReady.SetActive(false);
 		gGo.SetActive(true);
@@ -19,7 +19,7 @@ public class ZkReadyGo : MonoBehaviour {
 	private void  Start()
 	{
 		// Go replaces Ready after one second.
-		Invoke("ZkReadyGoChage",1f);
+		Invoke("ZkReadyGoChange",1f);
 	}
 
 	// Update is called once per frame

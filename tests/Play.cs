@@ -13,7 +13,7 @@ public static class Play
 	public static string Start(string scene, string device = null)
 	{
 		Engine.Reset();
-		foreach (string f in new[] { "SceneList", "CurScene" }) typeof(SceneGlobal).GetField(f, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, null);
+		foreach (string f in new[] { "gSceneList", "CurScene" }) typeof(SceneGlobal).GetField(f, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, null);
 		typeof(BillingEntity).GetField("gInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		GameGrade.isNewRecode = false;
 		GameGrade.coinNum = 0;

@@ -59,12 +59,12 @@ namespace ZkScript.Article3
 				
 				// Index 0 is the crawler with any heading; indexes 1 and 2 are fliers, each tilted
 				// and mirrored by a coin flip so they face either way.
-				int index1 = UnityEngine.Random.Range(0,3);
-				int index2 = UnityEngine.Random.Range(0,5);
+				int pestIndex = UnityEngine.Random.Range(0,3);
+				int pointIndex = UnityEngine.Random.Range(0,5);
 				
 				GameObject obj ;
 				
-				if(index1 == 0)
+				if(pestIndex == 0)
 				{
 					
 					
@@ -72,8 +72,8 @@ namespace ZkScript.Article3
 					
 					obj = (GameObject)GameObject.Instantiate
 						(
-							gPests[index1],
-							gInsertPoint[index2].position,
+							gPests[pestIndex],
+							gInsertPoint[pointIndex].position,
 							Quaternion.Euler(new Vector3(0f,0f,rotation))
 						);
 					
@@ -82,18 +82,18 @@ namespace ZkScript.Article3
 				else
 				{
 					
-					int index3 = UnityEngine.Random.Range(0,100);
+					int flip = UnityEngine.Random.Range(0,100);
 					
 					rotation = UnityEngine.Random.Range(-30f,15f);
 					
 					
 					obj = (GameObject)GameObject.Instantiate
 						(
-							gPests[index1],
-							gInsertPoint[index2].position,
+							gPests[pestIndex],
+							gInsertPoint[pointIndex].position,
 							Quaternion.Euler(new Vector3(0f,0f,rotation))
 						);
-					if(index3 %2 ==0)
+					if(flip %2 ==0)
 					{
 					 obj.transform.localScale = new Vector3(-1,1,1);
 
