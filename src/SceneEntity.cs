@@ -23,18 +23,19 @@ public abstract class SceneEntity  {
 	/// Each level supplies its own scoring: a score from remaining time, a grade from 1 (E) to 7
 	/// (X), and per-grade values by index.
 	/// </summary>
-	public abstract int EvaluateScore(float time);public abstract int EvaluateGrade(int time);public abstract int EvaluateValues(int index);
-	
 	// *
 	// *  @param time 剩余时间
 	// *  @return 游戏场景分数
+	public abstract int EvaluateScore(float time);
 	
 	// *
 	// *  @param time 剩余时间
 	// *  @return 游戏场景等级
+	public abstract int EvaluateGrade(int time);
 	
 	// *
 	// *  @return 游戏场景分数权重值
+	public abstract int EvaluateValues(int index);
 	
 	public int Index
     {
