@@ -148,8 +148,8 @@ public static class Scenes
 	static void StateChoose()
 	{
 		MainPageController main = Add<MainPageController>(New("MainPage"));
-		main.gStages = new GameObject[12];
-		for (int i = 0; i < 12; i++)
+		main.gStages = new GameObject[SceneGlobal.sceneNum];
+		for (int i = 0; i < main.gStages.Length; i++)
 		{
 			main.gStages[i] = Button("Stage" + (i + 1), main.gameObject, "ChooseScene", main.gameObject);
 			Add<UISprite>(main.gStages[i]);
