@@ -3,7 +3,6 @@ using UnityEngine;
 public class OnStoreCoins : MonoBehaviour {
 
 	void Update () {
-		string coin = StoreLogic.ServiceFindCoin() + string.Empty;		
-		gameObject.GetComponent<UILabel>().text = coin;
+		gameObject.GetComponent<UILabel>().text = StoreLogic.ServiceFindCoin() + string.Empty;
 	}
 }

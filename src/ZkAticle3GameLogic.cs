@@ -49,8 +49,7 @@ public class ZkAticle3GameLogic : MonoBehaviour
             if(gIsTiming)
             {
                 // Elapsed time shown in milliseconds; for example 0.4567 s shows 456.
-                int num =(int) ((Time.time - gRecordTime) * 1000);
-                gDc.Aticle3ShowTimeHandler(num);
+                gDc.Aticle3ShowTimeHandler((int)((Time.time - gRecordTime) * 1000));
             }
         }
     }
