@@ -29,17 +29,17 @@ public class RockScroll : MonoBehaviour
 		
 		// Two copies 9.94 apart tile the background; the offset wraps every 9.94 units, so the
 		// loop shows no seam.
-		GameObject gO = (GameObject)Instantiate(gRock);
-	    gO.transform.parent = mTransform;
+		GameObject rock1 = (GameObject)Instantiate(gRock);
+	    rock1.transform.parent = mTransform;
 		
-		gO.transform.localPosition = new Vector3(0, -4.193402f, 10);
+		rock1.transform.localPosition = new Vector3(0, -4.193402f, 10);
 			
 		
-		GameObject gO2 = (GameObject)Instantiate(gRock);
+		GameObject rock2 = (GameObject)Instantiate(gRock);
 		
-	    gO2.transform.parent = mTransform;
+	    rock2.transform.parent = mTransform;
 	
-		gO2.transform.localPosition = new Vector3(9.940f, -4.193402f, 10);
+		rock2.transform.localPosition = new Vector3(9.940f, -4.193402f, 10);
 		
 	}
 

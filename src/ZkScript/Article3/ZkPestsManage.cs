@@ -129,17 +129,17 @@ namespace ZkScript.Article3
 				{
 					
 					// The oldest living pest: the ones killed before it wait for their delayed destroy.
-					tk2dSpriteAnimator gpSpriteAnimator =  gPetstsList[gPetstsList.Count - gPestsCount].GetComponentInChildren<tk2dSpriteAnimator>();
+					tk2dSpriteAnimator animator =  gPetstsList[gPetstsList.Count - gPestsCount].GetComponentInChildren<tk2dSpriteAnimator>();
 					
-					if(gpSpriteAnimator != null)
+					if(animator != null)
 					{
-						string gpDeadAnimator = gpSpriteAnimator.DefaultClip.name;
+						string moveClip = animator.DefaultClip.name;
 
 						// The dead clip is found by its name, so every move clip name must contain
 						// "move" and have a matching "dead" clip.
-						string gpSubDeadAnimator = gpDeadAnimator.Replace("move","dead");
+						string deadClip = moveClip.Replace("move","dead");
 						
-						gPetstsList[gPetstsList.Count - gPestsCount].GetComponentInChildren<tk2dSpriteAnimator>().Play(gpSubDeadAnimator);
+						animator.Play(deadClip);
 					}
 					
 	
